@@ -194,7 +194,10 @@ namespace Privevex.Noah.InternalComponents
 
         public static MessageBoxResult ShowDialog(int languageID)
         {
-            return MessageBoxResult.OK;
+            ReadOnlyModeDialogWindow window = new ReadOnlyModeDialogWindow();
+            window.LanguageID = languageID;
+            window.ShowDialog();
+            return window.MessageBoxResult;
         }
 
         public static int ShowDialog(string ReadOnlyConfirmationDescription,
@@ -203,6 +206,29 @@ namespace Privevex.Noah.InternalComponents
                                       string ReadOnlyConfirmationOptionNew, string ReadOnlyConfirmationOptionNewToolTip,
                                       string ReadOnlyConfirmationCancel, string title, int langaugeId)
         {
+            ReadOnlyModeDialogWindow window = new ReadOnlyModeDialogWindow();
+            window.ReadOnlyConfirmationDescription = ReadOnlyConfirmationDescription;
+            window.ReadOnlyConfirmationOptionEdit = ReadOnlyConfirmationOptionEdit;
+            window.ReadOnlyConfirmationOptionEditToolTip = ReadOnlyConfirmationOptionEditToolTip;
+            window.ReadOnlyConfirmationOptionCopy = ReadOnlyConfirmationOptionCopy;
+            window.ReadOnlyConfirmationOptionCopyToolTip = ReadOnlyConfirmationOptionCopyToolTip;
+            window.ReadOnlyConfirmationOptionNew = ReadOnlyConfirmationOptionNew;
+            window.ReadOnlyConfirmationOptionNewToolTip = ReadOnlyConfirmationOptionNewToolTip;
+            window.ReadOnlyConfirmationCancel = ReadOnlyConfirmationCancel;
+            // The class's own Title hides Window.Title, so the caption is set through the base type.
+            ((Window)window).Title = title;
+            window.LanguageID = langaugeId;
+            window.ShowDialog();
+
+            // 1 Edit, 2 Copy, 3 New; 0 for Cancel, for OK with nothing checked and for a window closed without OK.
+            if (window.MessageBoxResult != MessageBoxResult.OK)
+                return 0;
+            if (window.IsEditChecked)
+                return 1;
+            if (window.IsCopyChecked)
+                return 2;
+            if (window.IsNewChecked)
+                return 3;
             return 0;
         }
         #endregion
