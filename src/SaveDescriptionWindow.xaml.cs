@@ -15,9 +15,9 @@ namespace Privevex.Noah.InternalComponents
         /// Each command is created on first access and then cached. Every binding and caller
         /// therefore gets the same instance for the life of the window.
         /// </summary>
-        private System.Windows.Input.ICommand _okCommand;
-        private System.Windows.Input.ICommand _cancelButtonCommand;
-        private System.Windows.Input.ICommand _discardButtonCommand;
+        private ICommand _okCommand;
+        private ICommand _cancelButtonCommand;
+        private ICommand _discardButtonCommand;
 
         public static readonly DependencyProperty LanguageIDProperty = DependencyProperty.Register("LanguageID", typeof(int), typeof(SaveDescriptionWindow), new PropertyMetadata(0));
         /// <summary>
@@ -51,7 +51,7 @@ namespace Privevex.Noah.InternalComponents
 
         #region Properties
 
-        public System.Windows.Input.ICommand OkCommand
+        public ICommand OkCommand
         {
             get
             {
@@ -61,7 +61,7 @@ namespace Privevex.Noah.InternalComponents
             }
         }
 
-        public System.Windows.Input.ICommand CancelCommand
+        public ICommand CancelCommand
         {
             get
             {
@@ -71,7 +71,7 @@ namespace Privevex.Noah.InternalComponents
             }
         }
 
-        public System.Windows.Input.ICommand DiscardCommand
+        public ICommand DiscardCommand
         {
             get
             {
